@@ -12,6 +12,7 @@ namespace AccountsAdminDataService.Model.Tests
         [InlineData(61, "1 Minute, 1 Second")]
         [InlineData(2 * 3600 + 5 * 60 + 7, "2 Hours, 5 Minutes")]
         [InlineData(3 * 86400 + 3600 + 20, "3 Days, 1 Hour")]
+        [InlineData(60, "1 Minute, 0 Second")]
         public void ATimespanReadsInItsTwoLargestUnits(int seconds, string expected)
         {
             Assert.Equal(expected, new UserItem().GetReadableTimespan(TimeSpan.FromSeconds(seconds)));

@@ -34,7 +34,7 @@ namespace AccountsAdminDataService.Model
             thresholds.Add(24 * 60 * 60, "{1:H}, {2:M}");
             thresholds.Add(long.MaxValue, "{0:D}, {1:H}");
             var found = thresholds.Keys.ToList().BinarySearch((long)ts.TotalSeconds);
-            var index = found < 0 ? Math.Abs(found) - 1 : found;
+            var index = found < 0 ? Math.Abs(found) - 1 : found + 1;
             return string.Format(new HMSFormatter(), thresholds[thresholds.Keys[index]], ts.Days, ts.Hours, ts.Minutes, ts.Seconds);
         }
 
