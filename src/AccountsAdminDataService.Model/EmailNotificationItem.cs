@@ -15,12 +15,12 @@ namespace AccountsAdminDataService.Model
 
         public override bool Equals(object obj)
         {
-            EmailNotificationItem p = obj as EmailNotificationItem;
-            if ((object)p == null)
+            EmailNotificationItem other = obj as EmailNotificationItem;
+            if (other == null)
             {
                 return false;
             }
-            return (EmailAddress.ToLower() == p.EmailAddress.ToLower());
+            return (EmailAddress.ToLower() == other.EmailAddress.ToLower());
         }
     }
 }
